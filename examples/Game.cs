@@ -1,0 +1,2 @@
+#:project ../src/ZalroRo.csproj
+ZalroRo.ModLoaderMain.Start();
