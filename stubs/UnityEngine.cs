@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine, holding only the members ZalroRo calls.
+// Stand-in for the Unity engine.
 using System;
 
 namespace UnityEngine
