@@ -37,9 +37,11 @@ namespace ZalroRo
             foreach (string file in files)
             {
                 Assembly assembly = Assembly.LoadFrom(file);
-                // Each library must define a class Mod.Main with a public parameterless
+                // Each mod must define a class Mod.Main with a public parameterless
                 // constructor and a Start method.
                 Type type = assembly.GetType("Mod.Main");
+                if (type == null)
+                    continue;
 
                 ConstructorInfo ctor = type.GetConstructor(new Type[] { });
                 object modObject = ctor.Invoke(new object[] { });

@@ -29,6 +29,7 @@ public class LoaderTests
         string mods = Directory.CreateDirectory(NewDataFolder()).FullName;
         File.Copy(typeof(Mod.Main).Assembly.Location, mods + "/A.dll");
         File.Copy(typeof(Mod.Main).Assembly.Location, mods + "/B.dll");
+        File.Copy(typeof(Assert).Assembly.Location, mods + "/C.dll");
         File.WriteAllText(mods + "/readme.txt", "");
 
         ZalroRo.ModLoaderMain.Start();
